@@ -1,0 +1,22 @@
+using Common.Utilities.Entities;
+using Microsoft.ApplicationInsights;
+using Microsoft.ApplicationInsights.DataContracts;
+
+namespace Utilities
+{
+    public class Logging
+    {
+        public static void LoginUserInfo(UserLoginDO loginInfo)
+        {
+            var telemetryClient = new TelemetryClient();
+            var eventTelemetry = new EventTelemetry("ePSLogs");
+            // The user ID is the property key and the sub-module its value, so a null UserID makes
+            // Add throw before anything is tracked.
+            eventTelemetry.Properties.Add(loginInfo.UserID, loginInfo.SubModule);
+            telemetryClient.TrackEvent(eventTelemetry);
+
+            // The trace repeats the same pair as plain text for searching in trace logs.
+            telemetryClient.TrackTrace("User: " + loginInfo.UserID + "BOT action: " + loginInfo.SubModule, SeverityLevel.Information);
+        }
+    }
+}
