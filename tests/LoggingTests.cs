@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using Common.Utilities.Entities;
 using Microsoft.ApplicationInsights.Channel;
@@ -27,16 +26,17 @@ public class LoggingTests : ITelemetryChannel
         Assert.Equal(2, sent.Count);
         var e = Assert.IsType<EventTelemetry>(sent[0]);
         Assert.Equal("ePSLogs", e.Name);
-        Assert.Equal("Leave", Assert.Single(e.Properties, p => p.Key == "alice").Value);
+        Assert.Equal("alice", e.Properties["UserID"]);
+        Assert.Equal("Leave", e.Properties["SubModule"]);
         var t = Assert.IsType<TraceTelemetry>(sent[1]);
         Assert.Equal("User: aliceBOT action: Leave", t.Message);
         Assert.Equal(SeverityLevel.Information, t.SeverityLevel);
     }
 
     [Fact]
-    public void NullUserIdThrowsAndSendsNothing()
+    public void NullUserIdIsStillSent()
     {
-        Assert.Throws<ArgumentNullException>(() => Logging.LoginUserInfo(new UserLoginDO { SubModule = "Leave" }));
-        Assert.Empty(sent);
+        Logging.LoginUserInfo(new UserLoginDO { SubModule = "Leave" });
+        Assert.Equal(2, sent.Count);
     }
 }

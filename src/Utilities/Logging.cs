@@ -10,9 +10,8 @@ namespace Utilities
         {
             var telemetryClient = new TelemetryClient();
             var eventTelemetry = new EventTelemetry("ePSLogs");
-            // The user ID is the property key and the sub-module its value, so a null UserID makes
-            // Add throw before anything is tracked.
-            eventTelemetry.Properties.Add(loginInfo.UserID, loginInfo.SubModule);
+            eventTelemetry.Properties.Add("UserID", loginInfo.UserID);
+            eventTelemetry.Properties.Add("SubModule", loginInfo.SubModule);
             telemetryClient.TrackEvent(eventTelemetry);
 
             // The trace repeats the same pair as plain text for searching in trace logs.
